@@ -30,8 +30,8 @@ public class checkAd : MonoBehaviour {
 			if (Advertisement.IsReady ()) {
 				Advertisement.Show ();
 			} else if (AppLovin.HasPreloadedInterstitial ()) {
-				// No new preload after this show, unlike the other branch.
 				AppLovin.ShowInterstitial();
+				AppLovin.PreloadInterstitial();
 			}
 		}
 

@@ -30,6 +30,7 @@ public class exitgame : MonoBehaviour {
 				Advertisement.Show ();
 			} else if (AppLovin.HasPreloadedInterstitial ()) {
 				AppLovin.ShowInterstitial();
+				AppLovin.PreloadInterstitial();
 			}
 		}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using CRPC;
+using UnityEngine.Advertisements;
 using Xunit;
 
 public class Tests {
@@ -31,6 +32,15 @@ public class Tests {
 		string waits = "wait 29\nwait 1\nwait 90\n";
 		Assert.Equal (Playing + AppLovinShown + Playing + AppLovinShown + Playing, Run ("yes", waits));
 		Assert.Equal (Playing + "Unity Ads: ad shown\n" + Playing + "Unity Ads: ad shown\n" + Playing, Run ("yesno", waits));
+	}
+
+	[Fact]
+	public void FallbackPreloadsAgain () {
+		Advertisement.ready = false;
+		string shown = AppLovinShown + "menu False, reward True, exit dialog True\n";
+		string output = Run ("no", "exit\nwait 30\nwait 90\n");
+		Advertisement.ready = true;
+		Assert.Equal (shown + shown + shown, output);
 	}
 
 	[Fact]
