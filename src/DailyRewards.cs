@@ -33,8 +33,7 @@ public class DailyRewards : MonoBehaviour {
 		rewardCanvas.enabled = false;
 
 
-		AudioSource audio = GetComponent<AudioSource>();
-		audio.Play();
+		GetComponent<AudioSource>().Play();
 
 		ConfigSaver.LoadIfNotExists();
 		// Each press adds 1000 cash and saves at once, so repeated presses add 1000 each time.

@@ -16,9 +16,8 @@ public class Unity3DAds : MonoBehaviour {
 		} 
 		else if (wwwText.text != null)
 		{
-			var response = wwwText.text;
 			// Only the exact body "yes" makes AppLovin go first.
-			if (response == "yes") {
+			if (wwwText.text == "yes") {
 				PlayerPrefs.SetInt ("IN", 1);
 			}
 		}
